@@ -9,6 +9,14 @@ namespace torrelio
     /// </summary>
     public partial class BASV0210 : RegistStdForm
     {
+        /// <summary>
+        /// 画面とロジックを作成します。
+        /// </summary>
+        public BASV0210()
+        {
+            InitializeComponent();
+            logic = new BASV0210Logic(this);
+        }
 
         #region << Event >>
 
