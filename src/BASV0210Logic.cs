@@ -11,9 +11,9 @@ namespace torrelio
     {
         private BASV0210 form;
         private DataTable meisai = newTable("chk:Boolean", "hin_cd", "hin_nm", "tanka:Decimal", "suryo:Decimal");
-        private DataTable koutei = newTable("koutei_cd", "koutei_nm");
-        private DataTable seikyuPlan = newTable("nonyu_ymd", "hin_cd", "suryo:Decimal");
-        private DataTable tanAnbun = newTable("hin_cd", "zai_cd", "suryo:Decimal");
+        private DataTable koutei = newTable("koutei_cd", "koutei_nm"),
+            seikyuPlan = newTable("nonyu_ymd", "hin_cd", "suryo:Decimal"),
+            tanAnbun = newTable("hin_cd", "zai_cd", "suryo:Decimal");
 
         /// <summary>明細と工程をグリッドに表示</summary>
         public BASV0210Logic(BASV0210 form)
@@ -103,7 +103,7 @@ namespace torrelio
                 throw new Exception("工程がありません。");
             }
             ((DataRowView)form.grdList_koutei.CurrentRow.DataBoundItem).Delete();
-            // Mono は削除の途中で行選択を通知するため、表示し直す。
+            // 削除後の現在行を表示し直す（Mono は削除の途中で通知する）。
             editKouteiInfo();
         }
 
@@ -115,7 +115,7 @@ namespace torrelio
             form.koutei_nm.Text = row?["koutei_nm"].ToString();
         }
 
-        /// <summary>全明細の数量を負にしてマイナス伝にする</summary>
+        /// <summary>数量を負にしてマイナス伝にする</summary>
         public void doMinusDen()
         {
             foreach (DataRow r in meisai.Rows)

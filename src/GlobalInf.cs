@@ -9,7 +9,7 @@ namespace torrelio
     /// <summary>システム共通の情報</summary>
     public static class GlobalInf
     {
-        private static readonly Dictionary<string, Color> systemColors = new Dictionary<string, Color> { { "yellow", Color.FromArgb(255, 255, 128) } };
+        private static readonly Dictionary<string, Color> systemColors = new Dictionary<string, Color> { { "yellow", Color.Yellow } };
 
         private static readonly DataSet master = new DataSet();
 

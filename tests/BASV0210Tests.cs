@@ -20,7 +20,7 @@ namespace torrelio
             f.Show();
         }
 
-        // open 中に開いた画面（エラー表示も）を閉じ、その表を返す（題名は title）。
+        // open 中に開いた画面を閉じ、その表を返す（題名は title）。
         private DataTable modal(Action open, Action<DataTable> edit = null)
         {
             DataTable data = null;
