@@ -11,12 +11,7 @@ namespace torrelio
     {
         private static readonly Dictionary<string, Color> systemColors = new Dictionary<string, Color> { { "yellow", Color.Yellow } };
 
-        private static readonly DataSet master = new DataSet();
-
-        static GlobalInf()
-        {
-            master.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "master.xml"));
-        }
+        private static DataSet master;
 
         /// <summary>システム色</summary>
         public static Color getSystemColor(string name)
@@ -27,6 +22,11 @@ namespace torrelio
         /// <summary>マスタ name の column が value の行</summary>
         public static DataTable getMaster(string name, string column, object value)
         {
+            if (master == null)
+            {
+                master = new DataSet();
+                master.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "master.xml"));
+            }
             DataTable hit = master.Tables[name].Clone();
             foreach (DataRow r in master.Tables[name].Rows)
             {
