@@ -234,10 +234,9 @@ namespace torrelio
             {
                 // This handler also runs when the value is set from code, so loading data into the
                 // box raises the change flag too.
-                bool f = chk_mng1_flg.Checked;
                 // The yellow comes from the shared system colour table, and unchecking restores
                 // the default control colour, so the box shows its state even after a reload.
-                chk_mng1_flg.BackColor = f ? GlobalInf.getSystemColor("yellow") : SystemColors.Control;
+                chk_mng1_flg.BackColor = chk_mng1_flg.Checked ? GlobalInf.getSystemColor("yellow") : SystemColors.Control;
 
                 //キー以外の項目が変更された場合
                 logic.setChangeFlg(true);
